@@ -120,7 +120,7 @@ public class Form1Tests
 	[InlineData(2, "buttonCompare", "12", "-5", "!", "返回值：False    错误码：-3")]
 	public void HelpersOwnBranchesGivePlainResults(int funselect, string button, string a, string b, string op, string expected)
 	{
-		Assert.StartsWith(expected, Click(funselect, button, a, b, op, new List<string>()));
+		Assert.Equal(expected, Click(funselect, button, a, b, op, new List<string>()));
 	}
 
 	// Ini and Form2's registration (Ini_3) look for the .Exp file of the chosen function in the
